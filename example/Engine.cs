@@ -1,5 +1,5 @@
 // Plays the engine's part for the game's scripts over the stand-in stubs/UnityEngine: it builds
-// the scenes and wires the scripts' fields, calls their messages by name, runs their coroutines
+// the scenes and wires the scripts' fields, calls their messages by name (Start, Update, OnTriggerEnter, OnClick, as Unity does), runs their coroutines
 // and feeds taps, all from commands typed one a line.
 using System;
 using System.Collections;
@@ -123,7 +123,6 @@ public class Engine {
 
 	void Begin (List<MonoBehaviour> behaviours) {
 		Send (behaviours, "Start");
-		Send (behaviours, "Main");
 	}
 
 	/// <summary>

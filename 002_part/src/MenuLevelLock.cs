@@ -313,7 +313,7 @@ public class MenuLevelLock : MonoBehaviour {
 		
 	}
 	
-	public virtual void Main () {
+	public virtual void Start () {
 		// GetInt returns 0 for a missing key, so a fresh install shows stage 1 open and stage 2
 		// locked. Update reads these fields, so until this runs they keep their serialized values.
 		levelReached1 = PlayerPrefs.GetInt ("SavedLevel1");
