@@ -1,6 +1,7 @@
 // Plays the engine's part for the game's scripts over the stand-in stubs/UnityEngine: it builds
-// the scenes and wires the scripts' fields, calls their messages by name (Start, Update, OnTriggerEnter, OnClick, as Unity does), runs their coroutines
-// and feeds taps, all from commands typed one a line.
+// the scenes and wires the scripts' fields, calls their messages by name (Start, Update,
+// OnTriggerEnter, OnClick, as Unity does), runs their coroutines and feeds taps, all from
+// commands typed one a line.
 using System;
 using System.Collections;
 using System.Collections.Generic;
