@@ -7,8 +7,8 @@ using Xunit;
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 /// <summary>
-/// Drives the game as example/ joins it, one test a job of shared/JOBS.md, then the rules they
-/// rest on. Each test starts from erased progress.
+/// Drives the game as example/ joins it, one test for each thing the game does, then the rules
+/// they rest on. Each test starts from erased progress.
 /// </summary>
 public class GameTests {
 	readonly Engine engine = new Engine ();
